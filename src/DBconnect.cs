@@ -10,7 +10,7 @@ namespace PelbeFen.baseclass
 
         public DBconnect()
         {
-            connectionString = "Server=203.0.113.10;Database=dalneria_trofei;User Id=trofei_user;Password=YOUR_PASSWORD;Trusted_Connection=False; Timeout=300;MultipleActiveResultSets=True";
+            connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["dalneria_trofei"].ConnectionString;
         }
 
         public SqlConnection GetConnection()
