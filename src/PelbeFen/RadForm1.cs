@@ -1277,7 +1277,7 @@ namespace PelbeFen
 
                         // Eseguiamo la query e otteniamo la data
                         object result = cmd.ExecuteScalar();
-                        if (result != null)
+                        if (result != null && result != DBNull.Value)
                         {
                             rlabel_update.Text = "Ultimo aggiornamento: " + result.ToString();
                         }

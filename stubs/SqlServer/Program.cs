@@ -168,7 +168,7 @@ static class Tds
     {
         // l'unica riscrittura: il + tra stringhe di T-SQL è || in SQLite
         sql = Regex.Replace(sql, @"'\s*\+|\+\s*'", m => m.Value.Replace("+", "||"));
-        Console.WriteLine("Esecuzione: " + sql.Trim());
+        Console.WriteLine("Esecuzione: " + Regex.Replace(sql.Trim(), @"\s+", " "));
         long righe = 0;
         ushort stato = 0x10;
         try
@@ -298,14 +298,16 @@ static class Tds
         {
             var dati = corpo.ToArray();
             byte numero = 1;
-            for (int p = 0; p < dati.Length || p == 0; p += 4088)
+            int p = 0;
+            do
             {
                 int n = Math.Min(4088, dati.Length - p);
-                bool ultimo = p + n >= dati.Length;
+                bool ultimo = p + n == dati.Length;
                 stream.Write([4, (byte)(ultimo ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, numero++, 0]);
                 stream.Write(dati, p, n);
-                if (ultimo) break;
+                p += n;
             }
+            while (p < dati.Length);
         }
     }
 }

@@ -77,15 +77,14 @@ namespace Telerik.WinControls.UI
 
     public class RadDropDownList : Control, ISupportInitialize
     {
-        private readonly ComboBox combo = new ComboBox { Dock = DockStyle.Fill };
+        private readonly ComboBox combo;
         private int posizione = -1;
 
         public RadDropDownList()
         {
+            combo = new Tendina(this) { Dock = DockStyle.Fill };
             Items = new RadListDataItemCollection(this);
             Controls.Add(combo);
-            // aprire l'elenco è il Click su cui il form lo riempie
-            combo.DropDown += (s, e) => OnClick(e);
             combo.SelectedIndexChanged += (s, e) => NotificaPosizione();
         }
 
@@ -131,6 +130,23 @@ namespace Telerik.WinControls.UI
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        // premere la tendina è il Click su cui il form riempie l'elenco, prima che si apra
+        private class Tendina : ComboBox
+        {
+            private readonly RadDropDownList elenco;
+
+            public Tendina(RadDropDownList elenco)
+            {
+                this.elenco = elenco;
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                elenco.OnClick(e);
+                base.OnMouseDown(e);
+            }
+        }
 
         public class RadListDataItemCollection : Collection<RadListDataItem>
         {
@@ -275,6 +291,8 @@ namespace Telerik.WinControls.UI
         public RadGridView()
         {
             MasterTemplate = new GridViewTemplate(this);
+            // le intestazioni su più righe si leggono intere, come in Telerik
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
         }
 
         public GridViewTemplate MasterTemplate { get; private set; }
