@@ -291,8 +291,6 @@ namespace Telerik.WinControls.UI
         public RadGridView()
         {
             MasterTemplate = new GridViewTemplate(this);
-            // le intestazioni su più righe si leggono intere, come in Telerik
-            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
         }
 
         public GridViewTemplate MasterTemplate { get; private set; }
