@@ -11,12 +11,6 @@ namespace Telerik.WinControls.UI.Data
 {
     public class PositionChangedEventArgs : EventArgs
     {
-        public PositionChangedEventArgs(int position)
-        {
-            Position = position;
-        }
-
-        public int Position { get; private set; }
     }
 
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
@@ -125,7 +119,7 @@ namespace Telerik.WinControls.UI
                 return;
             }
             posizione = combo.SelectedIndex;
-            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(posizione));
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs());
         }
 
         public void BeginInit() { }
