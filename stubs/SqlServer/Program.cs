@@ -121,38 +121,21 @@ static class Tds
             p += 1 + d[p] * 2 + 1;
             byte tipo = d[p++];
             object valore;
-            if (tipo == 0x26 || tipo == 0x6D || tipo == 0x68)
+            if (tipo == 0x26)
             {
+                // INTN: lunghezza massima, lunghezza (0 = NULL), valore
                 int lunghezza = d[p + 1];
                 p += 2;
-                valore = lunghezza == 0 ? DBNull.Value
-                    : tipo == 0x6D ? (lunghezza == 8 ? BitConverter.ToDouble(d, p) : BitConverter.ToSingle(d, p))
-                    : lunghezza == 8 ? BitConverter.ToInt64(d, p) : lunghezza == 4 ? BitConverter.ToInt32(d, p) : lunghezza == 2 ? BitConverter.ToInt16(d, p) : d[p];
+                valore = lunghezza == 0 ? DBNull.Value : lunghezza == 8 ? BitConverter.ToInt64(d, p) : BitConverter.ToInt32(d, p);
                 p += lunghezza;
             }
-            else if (tipo == 0xE7 || tipo == 0xA7 || tipo == 0xEF || tipo == 0xAF)
+            else if (tipo == 0xE7)
             {
-                bool plp = BitConverter.ToUInt16(d, p) == 0xFFFF;
-                p += 2 + 5;
-                var testo = new MemoryStream();
-                bool nullo;
-                if (plp)
-                {
-                    nullo = BitConverter.ToUInt64(d, p) == ulong.MaxValue;
-                    p += 8;
-                    for (int pezzo; !nullo && (pezzo = BitConverter.ToInt32(d, p)) > 0; p += 4 + pezzo)
-                        testo.Write(d, p + 4, pezzo);
-                    p += nullo ? 0 : 4;
-                }
-                else
-                {
-                    int lunghezza = BitConverter.ToUInt16(d, p);
-                    nullo = lunghezza == 0xFFFF;
-                    p += 2;
-                    if (!nullo) { testo.Write(d, p, lunghezza); p += lunghezza; }
-                }
-                var enc = tipo == 0xE7 || tipo == 0xEF ? Encoding.Unicode : Encoding.Latin1;
-                valore = nullo ? DBNull.Value : enc.GetString(testo.ToArray());
+                // NVARCHAR: lunghezza massima, collation, lunghezza (0xFFFF = NULL), testo
+                int lunghezza = BitConverter.ToUInt16(d, p + 7);
+                p += 9;
+                valore = lunghezza == 0xFFFF ? DBNull.Value : Encoding.Unicode.GetString(d, p, lunghezza);
+                p += lunghezza == 0xFFFF ? 0 : lunghezza;
             }
             else
             {
@@ -213,7 +196,6 @@ static class Tds
             r.W.Write((byte)0);
             r.W.Write(1);
             stato = 0x02;
-            righe = 0;
         }
         if (rpc)
         {
@@ -237,8 +219,8 @@ static class Tds
         for (int c = 0; c < reader.FieldCount; c++)
         {
             var valori = tabella.Select(t => t[c]).Where(v => v != DBNull.Value).ToList();
-            tipi[c] = valori.Count > 0 && valori.All(v => v is long) ? (byte)0x26
-                : valori.Count > 0 && valori.All(v => v is long || v is double) ? (byte)0x6D : (byte)0xE7;
+            bool numeri = valori.Count > 0 && valori.All(v => v is long || v is double);
+            tipi[c] = !numeri ? (byte)0xE7 : valori.All(v => v is long) ? (byte)0x26 : (byte)0x6D;
             r.W.Write(0);
             r.W.Write((ushort)0x0001);
             r.W.Write(tipi[c]);
