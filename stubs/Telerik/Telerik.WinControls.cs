@@ -138,7 +138,11 @@ namespace Telerik.WinControls.UI
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 elenco.OnClick(e);
-                base.OnMouseDown(e);
+                // se il Click ha aperto una finestra (un avviso), il rilascio è andato a lei: la tendina non prende il mouse
+                if ((MouseButtons & e.Button) != 0)
+                {
+                    base.OnMouseDown(e);
+                }
             }
         }
 

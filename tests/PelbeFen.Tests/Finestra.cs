@@ -34,14 +34,22 @@ namespace PelbeFen.Tests
             return Elenco(nome).Items.Select(i => i.Text).ToArray();
         }
 
-        // preme la freccia della tendina e la richiude
+        // messaggi chiusi finora da Risposte
+        private int messaggi;
+
+        // preme la freccia della tendina e la rilascia, poi la richiude; se la pressione apre
+        // un messaggio, il rilascio va al messaggio e non alla tendina
         public void Apri(string nome)
         {
             var tendina = (ComboBox)Elenco(nome).Controls[0];
-            var premi = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            premi.Invoke(tendina, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tendina.Width - 5, tendina.Height / 2, 0) });
+            var punto = new object[] { new MouseEventArgs(MouseButtons.Left, 1, tendina.Width - 5, tendina.Height / 2, 0) };
+            int prima = messaggi;
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tendina, punto);
+            if (messaggi == prima)
+            {
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tendina, punto);
+            }
             tendina.DroppedDown = false;
-            tendina.Capture = false;
         }
 
         public void Scegli(string nome, string voce)
@@ -79,6 +87,7 @@ namespace PelbeFen.Tests
                     if (messaggio != null)
                     {
                         testi.Add((string)messaggio.GetValue(aperta));
+                        messaggi++;
                         aperta.Close();
                     }
                     else if (aperta.AcceptButton != null)

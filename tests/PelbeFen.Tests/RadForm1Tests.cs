@@ -53,17 +53,25 @@ namespace PelbeFen.Tests
         }
 
         [Fact]
-        public void J3_J4_SenzaLaSceltaPrecedenteUnAvviso()
+        public void J3_J4_SenzaLaSceltaPrecedenteUnAvvisoPoiLaFinestraProsegue()
         {
             using (var finestra = new Finestra())
             {
                 Assert.Equal(new[] { "Seleziona una stagione prima di scegliere un settore!" }, finestra.Risposte(() => finestra.Apri("rddl_settore")));
                 Assert.Equal(new[] { "Seleziona una stagione prima di scegliere un trofeo!" }, finestra.Risposte(() => finestra.Apri("rddl_trofeo")));
 
+                // dopo l'avviso nessuna tendina trattiene il mouse: la successiva si apre e si riempie
+                Assert.False(finestra.Elenco("rddl_settore").Controls[0].Capture);
+                Assert.False(finestra.Elenco("rddl_trofeo").Controls[0].Capture);
                 finestra.Apri("rddl_stagione");
+                Assert.Equal(new[] { "2026", "2025" }, finestra.Voci("rddl_stagione"));
+
                 finestra.Scegli("rddl_stagione", "2026");
                 Assert.Equal(new[] { "Seleziona un settore prima di scegliere un trofeo!" }, finestra.Risposte(() => finestra.Apri("rddl_trofeo")));
                 Assert.Empty(finestra.Voci("rddl_trofeo"));
+                Assert.False(finestra.Elenco("rddl_trofeo").Controls[0].Capture);
+                finestra.Apri("rddl_settore");
+                Assert.Equal(new[] { "Sci Alpino", "Sci Nordico" }, finestra.Voci("rddl_settore"));
             }
         }
 
