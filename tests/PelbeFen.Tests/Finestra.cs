@@ -43,11 +43,12 @@ namespace PelbeFen.Tests
         {
             var tendina = (ComboBox)Elenco(nome).Controls[0];
             var punto = new object[] { new MouseEventArgs(MouseButtons.Left, 1, tendina.Width - 5, tendina.Height / 2, 0) };
+            void Mouse(string evento) => typeof(Control).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tendina, punto);
             int prima = messaggi;
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tendina, punto);
+            Mouse("OnMouseDown");
             if (messaggi == prima)
             {
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tendina, punto);
+                Mouse("OnMouseUp");
             }
             tendina.DroppedDown = false;
         }
