@@ -686,8 +686,8 @@ namespace PelbeFen
 
                 // Ottieni l'ID del trofeo selezionato (invece del testo!)
                 int idTrofeoSelezionata = Convert.ToInt32(rddl_trofeo.SelectedValue);
-                int stagioneSelezionata = Convert.ToInt32(rddl_stagione.SelectedItem.Text);
-                int IdSettore = Convert.ToInt32(rddl_settore.SelectedItem.Value);
+                int stagioneSelezionata = Convert.ToInt32(rddl_stagione.SelectedItem?.Text);
+                int IdSettore = Convert.ToInt32(rddl_settore.SelectedItem?.Value);
 
                 // Carica dati nella tab individuale
                 ClassificheTrofeiLoader loader = new ClassificheTrofeiLoader();
@@ -718,8 +718,8 @@ namespace PelbeFen
 
                 // Ottieni l'ID del trofeo selezionato (invece del testo!)
                 int idTrofeoSelezionata = Convert.ToInt32(rddl_trofeo.SelectedValue);
-                int stagioneSelezionata = Convert.ToInt32(rddl_stagione.SelectedItem.Text);
-                int IdSettore = Convert.ToInt32(rddl_settore.SelectedItem.Value);
+                int stagioneSelezionata = Convert.ToInt32(rddl_stagione.SelectedItem?.Text);
+                int IdSettore = Convert.ToInt32(rddl_settore.SelectedItem?.Value);
 
                 // popola rddl_categoria
                 PopolaCategoria(idTrofeoSelezionata, stagioneSelezionata, IdSettore);

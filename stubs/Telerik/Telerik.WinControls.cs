@@ -165,6 +165,8 @@ namespace Telerik.WinControls.UI
             {
                 base.ClearItems();
                 proprietario.combo.Items.Clear();
+                // come in Windows, svuotare l'elenco svuota anche il testo mostrato
+                proprietario.combo.Text = string.Empty;
                 proprietario.NotificaPosizione();
             }
         }

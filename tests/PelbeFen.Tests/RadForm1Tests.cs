@@ -139,6 +139,20 @@ namespace PelbeFen.Tests
                 Assert.False(finestra.Elenco("rddl_specialita").Visible);
                 Assert.Equal(4, finestra.Voci("rddl_categoria").Length);
                 Assert.Equal(6, Righe(finestra, "grd_individuale").Rows.Count);
+
+                // un'altra stagione svuota settore e trofeo, anche nel testo; le schede restano e si possono cambiare
+                finestra.Apri("rddl_stagione");
+                finestra.Scegli("rddl_stagione", "2025");
+                Assert.Equal(new[] { "", "" }, new[] { finestra.Elenco("rddl_settore").Text, finestra.Elenco("rddl_trofeo").Text });
+                Assert.True(finestra.Controllo<RadPageView>("radPageView1").Visible);
+                finestra.Scheda("radPageViewPage3");
+                Assert.Equal(0, Righe(finestra, "grd_sommaSpec").Rows.Count);
+                finestra.Scheda("radPageViewPage1");
+                Assert.Equal(0, Righe(finestra, "grd_individuale").Rows.Count);
+                finestra.Apri("rddl_settore");
+                finestra.Scegli("rddl_settore", "Sci Alpino");
+                finestra.Apri("rddl_trofeo");
+                Assert.Equal(new[] { "Trofeo Valbella 2025" }, finestra.Voci("rddl_trofeo"));
             }
         }
 
