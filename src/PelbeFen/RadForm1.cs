@@ -1186,7 +1186,7 @@ namespace PelbeFen
                         var worksheet = package.Workbook.Worksheets.Add("Somma Specialita");
 
                         // Configura la tabella e le intestazioni
-                        ConfiguraExcelTabellaSommaSec(worksheet, dataDettaglio);
+                        ConfiguraExcelTabellaSommaSpec(worksheet, dataDettaglio);
 
                         // Salva il file nel percorso selezionato
                         package.SaveAs(new FileInfo(sfd.FileName));
@@ -1197,7 +1197,7 @@ namespace PelbeFen
             }
         }
 
-        private void ConfiguraExcelTabellaSommaSec(ExcelWorksheet worksheet, DataTable data)
+        private void ConfiguraExcelTabellaSommaSpec(ExcelWorksheet worksheet, DataTable data)
         {
             // Colonne desiderate con nuovi nomi
             var headers = new string[]
@@ -1260,20 +1260,19 @@ namespace PelbeFen
         {
             int stagioneSel = Convert.ToInt32(rddl_stagione.SelectedItem.Text);
             int idSettore = Convert.ToInt32(rddl_settore.SelectedItem.Value);
-            int attivita = Convert.ToInt32(rddl_trofeo.SelectedValue);
+            int idTrofeo = Convert.ToInt32(rddl_trofeo.SelectedValue);
 
             string query = "SELECT ultimo_aggiornamento FROM view_lista_trofei WHERE stagione = @stagione AND id_settore = @idSettore AND id = @idTrofeo";
-            DBconnect dBconnect = new DBconnect();
             try
             {
-                using (SqlConnection conn = dBconnect.GetConnection())
+                using (SqlConnection conn = db.GetConnection())
                 {
                     using (SqlCommand cmd = new SqlCommand(query, conn))
                     {
                         // Aggiungiamo i parametri per evitare SQL Injection
                         cmd.Parameters.AddWithValue("@stagione", stagioneSel);
                         cmd.Parameters.AddWithValue("@idSettore", idSettore);
-                        cmd.Parameters.AddWithValue("@idTrofeo", attivita);
+                        cmd.Parameters.AddWithValue("@idTrofeo", idTrofeo);
 
                         // Eseguiamo la query e otteniamo la data
                         object result = cmd.ExecuteScalar();
