@@ -257,6 +257,12 @@ namespace PelbeFen
 
         private void rddl_trofeo_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
+            // Nessun trofeo selezionato (elenco svuotato o deselezionato), esce subito
+            if (rddl_trofeo.SelectedValue == null)
+            {
+                return;
+            }
+
             // Ottieni l'ID del trofeo selezionato (invece del testo!)
             int idTrofeoSelezionata = Convert.ToInt32(rddl_trofeo.SelectedValue);
             int stagioneSelezionata = Convert.ToInt32(rddl_stagione.SelectedItem.Text);

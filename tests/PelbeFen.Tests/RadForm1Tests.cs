@@ -208,11 +208,21 @@ namespace PelbeFen.Tests
         {
             using (var finestra = new Finestra())
             {
-                // riaprire i settori azzera il trofeo: le classifiche restano vuote
+                // riaprire i settori azzera il trofeo senza caricare un trofeo vuoto: le classifiche restano
                 finestra.ScegliTrofeo("Trofeo Valbella");
                 finestra.Apri("rddl_settore");
-                Assert.Equal(new[] { "Nessun dato da esportare!" }, finestra.Risposte(() => finestra.Controllo<RadButton>("btn_expindi").PerformClick()));
+                Assert.Equal(6, Righe(finestra, "grd_individuale").Rows.Count);
+                Assert.Equal("Ultimo aggiornamento: 2026-11-30 18:00:00", finestra.Controllo<RadLabel>("rlabel_update").Text);
                 Assert.Equal(new[] { "Seleziona stagione, settore e trofeo prima di esportare!" }, finestra.Risposte(() => finestra.Controllo<RadButton>("btn_expdetind").PerformClick()));
+
+                // un trofeo senza classifica individuale
+                finestra.Apri("rddl_stagione");
+                finestra.Scegli("rddl_stagione", "2025");
+                finestra.Apri("rddl_settore");
+                finestra.Scegli("rddl_settore", "Sci Alpino");
+                finestra.Apri("rddl_trofeo");
+                finestra.Scegli("rddl_trofeo", "Trofeo Valbella 2025");
+                Assert.Equal(new[] { "Nessun dato da esportare!" }, finestra.Risposte(() => finestra.Controllo<RadButton>("btn_expindi").PerformClick()));
             }
         }
 
