@@ -772,9 +772,16 @@ namespace PelbeFen
                         ConfiguraExcelTabellaIndividuale(worksheet, dataSource);
 
                         // Salva il file nel percorso selezionato
-                        package.SaveAs(new FileInfo(sfd.FileName));
+                        try
+                        {
+                            package.SaveAs(new FileInfo(sfd.FileName));
 
-                        MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Errore durante l'esportazione: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
@@ -873,9 +880,16 @@ namespace PelbeFen
                         ConfiguraExcelTabellaSocieta(worksheet, dataSource);
 
                         // Salva il file nel percorso selezionato
-                        package.SaveAs(new FileInfo(sfd.FileName));
+                        try
+                        {
+                            package.SaveAs(new FileInfo(sfd.FileName));
 
-                        MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Errore durante l'esportazione: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
@@ -971,9 +985,16 @@ namespace PelbeFen
                         ConfiguraExcelTabellaDettagliIndividuale(worksheet, dataDettaglio);
 
                         // Salva il file nel percorso selezionato
-                        package.SaveAs(new FileInfo(sfd.FileName));
+                        try
+                        {
+                            package.SaveAs(new FileInfo(sfd.FileName));
 
-                        MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Errore durante l'esportazione: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
@@ -1095,9 +1116,16 @@ namespace PelbeFen
                         ConfiguraExcelTabellaDettagliSocieta(worksheet, dataDettaglio);
 
                         // Salva il file nel percorso selezionato
-                        package.SaveAs(new FileInfo(sfd.FileName));
+                        try
+                        {
+                            package.SaveAs(new FileInfo(sfd.FileName));
 
-                        MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Errore durante l'esportazione: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
@@ -1195,9 +1223,16 @@ namespace PelbeFen
                         ConfiguraExcelTabellaSommaSpec(worksheet, dataDettaglio);
 
                         // Salva il file nel percorso selezionato
-                        package.SaveAs(new FileInfo(sfd.FileName));
+                        try
+                        {
+                            package.SaveAs(new FileInfo(sfd.FileName));
 
-                        MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show("Esportazione completata con successo!", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Errore durante l'esportazione: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }

@@ -188,6 +188,11 @@ namespace PelbeFen.Tests
             using (var finestra = new Finestra())
             {
                 finestra.ScegliTrofeo("Trofeo Valbella");
+
+                // un file che non si può scrivere (qui in una cartella che non c'è): un errore, poi la finestra prosegue
+                var errore = finestra.Risposte(() => finestra.Controllo<RadButton>(pulsante).PerformClick(), Path.Combine(percorso, "x.xlsx"));
+                Assert.Equal(nomeProposto, errore[0]);
+                Assert.StartsWith("Errore durante l'esportazione: ", errore[1]);
                 var risposte = finestra.Risposte(() => finestra.Controllo<RadButton>(pulsante).PerformClick(), percorso);
                 Assert.Equal(new[] { nomeProposto, "Esportazione completata con successo!" }, risposte);
             }
