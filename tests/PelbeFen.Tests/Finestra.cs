@@ -59,10 +59,10 @@ namespace PelbeFen.Tests
             elenco.SelectedIndex = elenco.Items.IndexOf(elenco.Items.Single(i => i.Text == voce));
         }
 
-        public void ScegliTrofeo(string trofeo)
+        public void ScegliTrofeo(string trofeo, string stagione = "2026")
         {
             Apri("rddl_stagione");
-            Scegli("rddl_stagione", "2026");
+            Scegli("rddl_stagione", stagione);
             Apri("rddl_settore");
             Scegli("rddl_settore", "Sci Alpino");
             Apri("rddl_trofeo");

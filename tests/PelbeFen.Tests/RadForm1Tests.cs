@@ -221,12 +221,7 @@ namespace PelbeFen.Tests
                 Assert.Equal(new[] { "Seleziona stagione, settore e trofeo prima di esportare!" }, finestra.Risposte(() => finestra.Controllo<RadButton>("btn_expdetind").PerformClick()));
 
                 // un trofeo senza classifica individuale
-                finestra.Apri("rddl_stagione");
-                finestra.Scegli("rddl_stagione", "2025");
-                finestra.Apri("rddl_settore");
-                finestra.Scegli("rddl_settore", "Sci Alpino");
-                finestra.Apri("rddl_trofeo");
-                finestra.Scegli("rddl_trofeo", "Trofeo Valbella 2025");
+                finestra.ScegliTrofeo("Trofeo Valbella 2025", "2025");
                 Assert.Equal(new[] { "Nessun dato da esportare!" }, finestra.Risposte(() => finestra.Controllo<RadButton>("btn_expindi").PerformClick()));
             }
         }
